@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Hover button that forwards a deposit to Dp1000 on the component named Main.
+/// </summary>
+[Serializable]
+public class Dp1k : MonoBehaviour
+{
+	public GUITexture image;
+	public Texture2D Image_01;
+	public Texture2D Image_02;
+	public r Bank;
+	public Dp1k()
+	{
+	}
+	public virtual void OnMouseDown()
+	{
+		Bank.Dp1000();
+	}
+	public virtual void OnMouseEnter()
+	{
+		image.texture = (Texture)Image_02;
+	}
+	public virtual void OnMouseExit()
+	{
+		image.texture = (Texture)Image_01;
+	}
+	public virtual void Main()
+	{
+		image.texture = (Texture)Image_01;
+		// Needs an object named Main Camera with a component named Main in this scene.
+		Bank = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("Main");
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Hover button that quits the application.
+/// </summary>
+[Serializable]
+public class Exit : MonoBehaviour
+{
+	public GUITexture image;
+	public Texture2D Image_01;
+	public Texture2D Image_02;
+	public Exit()
+	{
+	}
+	/// <summary>
+	/// Waits 0.25 s before quitting so the click is seen.
+	/// </summary>
+	public virtual IEnumerator OnMouseDown()
+	{
+		yield return new WaitForSeconds(0.25f);
+		global::UnityEngine.Application.Quit();
+	}
+	public virtual void OnMouseEnter()
+	{
+		image.texture = (Texture)Image_02;
+	}
+	public virtual void OnMouseExit()
+	{
+		image.texture = (Texture)Image_01;
+	}
+	public virtual void Main()
+	{
+		image.texture = (Texture)Image_01;
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Hover button that opens the Gunshop scene.
+/// </summary>
+[Serializable]
+public class GunshopBtn : MonoBehaviour
+{
+	public GUITexture image;
+	public Texture2D Image_01;
+	public Texture2D Image_02;
+	public GunshopBtn()
+	{
+	}
+	public virtual void OnMouseDown()
+	{
+		global::UnityEngine.Application.LoadLevel("Gunshop");
+	}
+	public virtual void OnMouseEnter()
+	{
+		image.texture = (Texture)Image_02;
+	}
+	public virtual void OnMouseExit()
+	{
+		image.texture = (Texture)Image_01;
+	}
+	public virtual void Main()
+	{
+		image.texture = (Texture)Image_01;
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows one of seven lifestyle images chosen by the Bankroll level.
+/// </summary>
+[Serializable]
+public class Lifestyle : MonoBehaviour
+{
+	public GUITexture image;
+	public Texture2D Image_01;
+	public Texture2D Image_02;
+	public Texture2D Image_03;
+	public Texture2D Image_04;
+	public Texture2D Image_05;
+	public Texture2D Image_06;
+	public Texture2D Image_07;
+	public r Buy;
+	public Datasc Data;
+	public Lifestyle()
+	{
+	}
+	/// <summary>
+	/// Levels only climb here, except that a level of 1 or less is set back to 1 when worth is 3000
+	/// or less.
+	/// </summary>
+	public virtual void LifeStyle()
+	{
+		if (global::Datasc.MyWorth <= 3000 && global::Datasc.Bankroll <= 1)
+		{
+			global::Datasc.Bankroll = 1;
+		}
+		// Each step checks worth above a floor but cash below a ceiling, and the checks run in
+		// order, so one call can climb several levels. Example: worth 50000, cash 10000, level 1
+		// goes to 2, 3 and then 4 in one frame.
+		if (global::Datasc.MyWorth > 3000 && global::Datasc.MyCash <= 19000 && global::Datasc.Bankroll <= 1)
+		{
+			global::Datasc.Bankroll++;
+		}
+		if (global::Datasc.MyWorth > 19000 && global::Datasc.MyCash <= 38000 && global::Datasc.Bankroll <= 2)
+		{
+			global::Datasc.Bankroll++;
+		}
+		if (global::Datasc.MyWorth > 38000 && global::Datasc.MyCash <= 72000 && global::Datasc.Bankroll <= 3)
+		{
+			global::Datasc.Bankroll++;
+		}
+		if (global::Datasc.MyWorth > 72000 && global::Datasc.MyCash <= 220000 && global::Datasc.Bankroll <= 4)
+		{
+			global::Datasc.Bankroll++;
+		}
+		if (global::Datasc.MyWorth > 220000 && global::Datasc.MyCash <= 500000 && global::Datasc.Bankroll <= 5)
+		{
+			global::Datasc.Bankroll++;
+		}
+		// Level 7 needs worth of 500001 or more and level 6 already reached.
+		if (global::Datasc.MyWorth >= 500001 && global::Datasc.Bankroll >= 6)
+		{
+			global::Datasc.Bankroll++;
+		}
+		// Image ranges: level 1 or less shows Image_01, up to 7 and above shows Image_07.
+		if (global::Datasc.Bankroll <= 1)
+		{
+			image.texture = (Texture)Image_01;
+		}
+		if (global::Datasc.Bankroll > 1 && global::Datasc.Bankroll <= 2)
+		{
+			image.texture = (Texture)Image_02;
+		}
+		if (global::Datasc.Bankroll > 2 && global::Datasc.Bankroll <= 3)
+		{
+			image.texture = (Texture)Image_03;
+		}
+		if (global::Datasc.Bankroll > 3 && global::Datasc.Bankroll <= 4)
+		{
+			image.texture = (Texture)Image_04;
+		}
+		if (global::Datasc.Bankroll > 4 && global::Datasc.Bankroll <= 5)
+		{
+			image.texture = (Texture)Image_05;
+		}
+		if (global::Datasc.Bankroll > 5 && global::Datasc.Bankroll < 7)
+		{
+			image.texture = (Texture)Image_06;
+		}
+		if (global::Datasc.Bankroll >= 7)
+		{
+			image.texture = (Texture)Image_07;
+			// Clamps the level so it never goes past 7.
+			global::Datasc.Bankroll = 7;
+		}
+	}
+	public virtual void Update()
+	{
+		LifeStyle();
+	}
+	public virtual void Main()
+	{
+		image.texture = (Texture)Image_01;
+		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("Main");
+		Data = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Withdraws 10 from the bank through r.Wp10. Nothing moves if the account holds less.
+/// </summary>
+[System.Serializable]
+public class Wd10 : MonoBehaviour {
+
+	public UnityEngine.GUITexture image;
+	public Texture2D Image_01;
+	public Texture2D Image_02;
+	public r Bank;
+
+	public virtual void OnMouseDown() {
+		Bank.Wp10();
+    }
+
+	public virtual void OnMouseEnter() {
+		image.texture = Image_02;
+	}
+
+	public virtual void OnMouseExit() {
+		image.texture = Image_01;
+	}
+
+	public virtual void Main() {
+		image.texture = Image_01;
+		Bank = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+	}
+}
