@@ -36,8 +36,8 @@ public class Logoscript : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		// Plays the attached audio source's clip, then loads the Start scene.
-		audio.Play();
+		// Plays the logo's sound, then loads the Start scene.
+		audio.PlayOneShot(sound);
 		global::UnityEngine.Application.LoadLevel("Start");
 	}
 	public virtual void Main()
