@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Hover button that forwards a mids purchase to the component named Main on Main Camera.
+/// Hover button that forwards a mids purchase to the r component on Main Camera.
 /// </summary>
 [Serializable]
 public class Buymids : MonoBehaviour
@@ -29,7 +29,7 @@ public class Buymids : MonoBehaviour
 	public virtual void Main()
 	{
 		image.texture = (Texture)Image_01;
-		// Needs an object named Main Camera with a component named Main in this scene.
-		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("Main");
+		// Needs an object named Main Camera with an r component in this scene.
+		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Hover button that forwards a deposit to Dp1000 on the component named Main.
+/// Hover button that forwards a deposit to r.Dp1000 on Main Camera.
 /// </summary>
 [Serializable]
 public class Dp1k : MonoBehaviour
@@ -29,7 +29,7 @@ public class Dp1k : MonoBehaviour
 	public virtual void Main()
 	{
 		image.texture = (Texture)Image_01;
-		// Needs an object named Main Camera with a component named Main in this scene.
-		Bank = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("Main");
+		// Needs an object named Main Camera with an r component in this scene.
+		Bank = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
 	}
 }

@@ -97,7 +97,7 @@ public class Lifestyle : MonoBehaviour
 	public virtual void Main()
 	{
 		image.texture = (Texture)Image_01;
-		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("Main");
+		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
 		Data = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
 	}
 }

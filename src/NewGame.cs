@@ -40,7 +40,7 @@ public class NewGame : MonoBehaviour {
 
 	public virtual void Main() {
 		Data = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
-		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 		image.texture = Image_01;
 	}
 }

@@ -31,6 +31,6 @@ public class Nextday : MonoBehaviour {
 
 	public virtual void Main() {
 		image.texture = Image_01;
-		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

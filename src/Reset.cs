@@ -38,6 +38,6 @@ public class Reset : MonoBehaviour {
 
 	public virtual void Main() {
 		Data = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
-		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

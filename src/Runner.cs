@@ -144,7 +144,7 @@ public class runner : MonoBehaviour
 	public virtual void Main()
 	{
 		Data = ((Datasc)(GameObject.Find("DataTracker").gameObject.GetComponent<Datasc>()));
-		Day = ((r)(GameObject.Find("Main Camera").gameObject.GetComponent("Main")));
+		Day = ((r)(GameObject.Find("Main Camera").gameObject.GetComponent("r")));
 		image.texture = Image_01;
 	}
 	public runner()

@@ -25,6 +25,6 @@ public class Sellnugs : MonoBehaviour {
 
 	public virtual void Main() {
 		image.texture = Image_01;
-		Sell = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+		Sell = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -25,6 +25,6 @@ public class Wd10 : MonoBehaviour {
 
 	public virtual void Main() {
 		image.texture = Image_01;
-		Bank = (r)GameObject.Find("Main Camera").gameObject.GetComponent("Main");
+		Bank = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }
