@@ -19,7 +19,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Game time in seconds, moved on by each frame.
 		/// </summary>
-		public static double time;
+		internal static double time;
 
 		/// <summary>
 		/// Drops the loaded scene: its objects, its coroutines and what it asked of the application.
@@ -157,7 +157,7 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
-		public readonly float seconds;
+		internal readonly float seconds;
 
 		public WaitForSeconds(float seconds)
 		{
