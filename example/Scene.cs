@@ -62,11 +62,19 @@ public class Scene
 	}
 
 	/// <summary>
+	/// The scene's script of that name, or null.
+	/// </summary>
+	public MonoBehaviour Script(string name)
+	{
+		return scripts.Find(s => s.GetType().Name == name);
+	}
+
+	/// <summary>
 	/// Sends the message to the script of that name, as SendMessage does: OnMouseDown is a click.
 	/// </summary>
 	public void Send(string name, string message)
 	{
-		MonoBehaviour script = scripts.Find(s => s.GetType().Name == name);
+		MonoBehaviour script = Script(name);
 		if (script == null || !Call(script, message))
 		{
 			Console.WriteLine($"{name} has no message {message}");

@@ -45,7 +45,7 @@ public abstract class Play
 
 	protected static GUITexture Image(Scene scene, string script)
 	{
-		MonoBehaviour button = scene.scripts.Find(s => s.GetType().Name == script);
+		MonoBehaviour button = scene.Script(script);
 		return (GUITexture)button.GetType().GetField("image").GetValue(button);
 	}
 }
