@@ -52,21 +52,21 @@ public class Datasc : MonoBehaviour
 	{
 	}
 	/// <summary>
-	/// PlayerPrefs.GetInt returns 0 for keys never saved, so a first run replaces the static
-	/// defaults with 0, including Bankroll and Bullets.
+	/// Keys never saved read as 0, except cash, Bankroll and Bullets, which a first run starts at
+	/// their new-game values.
 	/// </summary>
 	public virtual void Loadgame()
 	{
 		global::r.Day = global::UnityEngine.PlayerPrefs.GetInt("DAY");
-		MyCash = global::UnityEngine.PlayerPrefs.GetInt("CASH");
+		MyCash = global::UnityEngine.PlayerPrefs.GetInt("CASH", 10);
 		MyRegs = global::UnityEngine.PlayerPrefs.GetInt("REGS");
 		MyMids = global::UnityEngine.PlayerPrefs.GetInt("MIDS");
 		MyNugs = global::UnityEngine.PlayerPrefs.GetInt("NUGS");
 		MyHash = global::UnityEngine.PlayerPrefs.GetInt("HASH");
 		MyBrick = global::UnityEngine.PlayerPrefs.GetInt("BRICK");
-		Bankroll = global::UnityEngine.PlayerPrefs.GetInt("BANKROLL");
+		Bankroll = global::UnityEngine.PlayerPrefs.GetInt("BANKROLL", 1);
 		MyGun = global::UnityEngine.PlayerPrefs.GetInt("GUN");
-		Bullets = global::UnityEngine.PlayerPrefs.GetInt("BULLETS");
+		Bullets = global::UnityEngine.PlayerPrefs.GetInt("BULLETS", 15);
 		Account = global::UnityEngine.PlayerPrefs.GetInt("ACCOUNT");
 	}
 	/// <summary>

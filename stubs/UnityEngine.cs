@@ -319,8 +319,16 @@ namespace UnityEngine
 		/// </summary>
 		public static int GetInt(string key)
 		{
+			return GetInt(key, 0);
+		}
+
+		/// <summary>
+		/// The default for a key never set.
+		/// </summary>
+		public static int GetInt(string key, int defaultValue)
+		{
 			int value;
-			return Keys.TryGetValue(key, out value) ? value : 0;
+			return Keys.TryGetValue(key, out value) ? value : defaultValue;
 		}
 
 		public static void SetInt(string key, int value)

@@ -40,7 +40,7 @@ public abstract class Play
 
 	protected static int[] SavedGame()
 	{
-		return Saved.Select(PlayerPrefs.GetInt).ToArray();
+		return Saved.Select(key => PlayerPrefs.GetInt(key)).ToArray();
 	}
 
 	protected static GUITexture Image(Scene scene, string script)

@@ -36,6 +36,8 @@ public class TradeTests : Play
 	public void SavedGameComesBackInTheNextSceneAndAfterARestart()
 	{
 		Scene scene = new Scene("Datasc", "r");
+		// A first run, with no save, starts with the new-game cash, lifestyle and bullets.
+		Assert.Equal(new[] { 10, 1, 15 }, new[] { Datasc.MyCash, Datasc.Bankroll, Datasc.Bullets });
 		scene.Wait(Frame);
 		int[] game = { 6, 123, 1, 2, 3, 4, 5, 2, 3, 9, 40 };
 		int[] prices = { r.Regsprice, r.Midsprice, r.Nugsprice, r.Hashprice, r.Brickprice };
@@ -193,6 +195,7 @@ public class TradeTests : Play
 	public void GameOverCheckEndsOnlyABrokeGameAndDeletegameDropsTheSave()
 	{
 		PlayerPrefs.SetInt("DAY", 9);
+		PlayerPrefs.SetInt("CASH", 0);
 		PlayerPrefs.SetInt("ACCOUNT", 5);
 		new Scene("Datasc").Send("Datasc", "GameOverCheck");
 		Assert.Null(Application.levelAsked);
