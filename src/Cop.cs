@@ -13,6 +13,8 @@ public class Cop : MonoBehaviour
 	private int timer;
 	private int cycle;
 	private int getawaytime;
+	private bool outofammo;
+	private bool firing;
 	[NonSerialized]
 	public static int hit;
 	public GUITexture image;
@@ -48,12 +50,15 @@ public class Cop : MonoBehaviour
 		if (getawaytime >= 2600)
 		{
 			global::UnityEngine.Application.LoadLevel("Gotaway");
-			// Cash is lost when the cop times out.
+			// Cash is lost, and saved, when the cop times out.
 			global::Datasc.MyCash = 0;
+			Data.Savegame();
 		}
-		// Out of bullets with the cop still standing loses all cash after 1.5 s.
-		if (global::Datasc.Bullets == 0 && health >= 1)
+		// Out of bullets with the cop still standing loses all cash after 1.5 s; only the first
+		// coroutine to see it waits, so the round ends once.
+		if (global::Datasc.Bullets == 0 && health >= 1 && !outofammo)
 		{
+			outofammo = true;
 			yield return new WaitForSeconds(1.5f);
 			global::Datasc.MyCash = 0;
 			global::UnityEngine.Application.LoadLevel("Gameover");
@@ -73,13 +78,16 @@ public class Cop : MonoBehaviour
 		{
 			global::UnityEngine.Application.LoadLevel("Gothim");
 		}
-		// After 25 idle steps the cop shows the firing texture and plays the shot.
-		if (timer >= 25)
+		// After 25 idle steps the cop shows the firing texture and plays the shot; coroutines
+		// started while it fires leave it be, so one shot is fired.
+		if (timer >= 25 && !firing)
 		{
+			firing = true;
 			image.texture = (Texture)Image_02;
 			yield return new WaitForSeconds(0.3f);
 			audio.PlayOneShot(shoot);
 			timer = 0;
+			firing = false;
 			cycle++;
 		}
 		if (timer <= 25)

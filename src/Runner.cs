@@ -11,6 +11,8 @@ public class runner : MonoBehaviour
 	int cycle = 0;
 	
 	int getawaytime = 0;
+	
+	bool outofammo = false;
 	[NonSerialized] public static int hit = 0;
 	
 	float BaseSpeed = 282f;
@@ -76,18 +78,20 @@ public class runner : MonoBehaviour
 	public virtual IEnumerator imagechange()
 	{
 		getawaytime++;
-		// Once 2100 is reached the level loads and cash is cleared without saving, unlike the
+		// Once 2100 is reached the level loads and cash is cleared and saved, as on the
 		// out-of-ammo path.
 		if (getawaytime >= 2100)
 		{
 			Day.Robbedrand();
 			Application.LoadLevel("Gotaway");
 			Datasc.MyCash = 0;
+			Data.Savegame();
 		}
 		// Out of bullets while still alive ends the round after a short pause; cash is wiped and
-		// then saved.
-		if (Datasc.Bullets == 0 && health >= 1)
+		// then saved. Only the first coroutine to see it waits, so the round ends once.
+		if (Datasc.Bullets == 0 && health >= 1 && !outofammo)
 		{
+			outofammo = true;
 			yield return new WaitForSeconds(1.5f);
 			Day.Robbedrand();
 			Datasc.MyCash = 0;

@@ -40,17 +40,22 @@ public class FightTests : Play
 	{
 		PlayerPrefs.SetInt("BANKROLL", 1);
 		PlayerPrefs.SetInt("CASH", 300);
+		PlayerPrefs.SetInt("BULLETS", 0);
 		Scene scene = new Scene("Datasc", "r", "runner", "Miss");
 		scene.Send("Miss", "OnMouseDown");
 		Assert.Equal(new[] { "Empty" }, scene.scripts[3].audio.played);
-		PlayUntil(scene, 1.5 + Frame);
+		scene.Wait(0.2);
+		// The robber keeps running while the empty gun ends the round.
+		Assert.Equal("Image_02", Image(scene, "runner").texture.name);
+		PlayUntil(scene, 1.3 + Frame);
 		Assert.Equal("Gotaway", Application.levelAsked);
 		Assert.Equal(0, PlayerPrefs.GetInt("CASH"));
 		PlayerPrefs.SetInt("BULLETS", 15);
+		PlayerPrefs.SetInt("CASH", 300);
 		scene = new Scene("Datasc", "r", "runner", "Miss");
 		PlayUntil(scene, 2100 * Frame);
 		Assert.Equal("Gotaway", Application.levelAsked);
-		Assert.Equal(0, Datasc.MyCash);
+		Assert.Equal(new[] { 0, 0 }, new[] { Datasc.MyCash, PlayerPrefs.GetInt("CASH") });
 	}
 
 	[Fact]
@@ -74,6 +79,7 @@ public class FightTests : Play
 	public void CopTakesTheCashWhenTheBulletsOrTheTimeRunOut()
 	{
 		PlayerPrefs.SetInt("CASH", 300);
+		PlayerPrefs.SetInt("BULLETS", 0);
 		Scene scene = new Scene("Datasc", "Cop");
 		scene.Send("Cop", "OnMouseDown");
 		Assert.Equal(new[] { "Empty" }, scene.scripts[1].audio.played);
@@ -81,10 +87,14 @@ public class FightTests : Play
 		Assert.Equal("Gameover", Application.levelAsked);
 		Assert.Equal(0, Datasc.MyCash);
 		PlayerPrefs.SetInt("BULLETS", 15);
+		PlayerPrefs.SetInt("CASH", 300);
 		scene = new Scene("Datasc", "Cop");
-		PlayUntil(scene, 2600 * Frame);
+		scene.Wait(1.5);
+		// The cop fires one shot at a time.
+		Assert.Equal(new[] { "shoot" }, scene.scripts[1].audio.played);
+		PlayUntil(scene, 2510 * Frame);
 		Assert.Equal("Gotaway", Application.levelAsked);
-		Assert.Equal(0, Datasc.MyCash);
+		Assert.Equal(new[] { 0, 0 }, new[] { Datasc.MyCash, PlayerPrefs.GetInt("CASH") });
 	}
 
 	[Fact]
