@@ -34,10 +34,12 @@ public class Logoscript : MonoBehaviour
 			timer = 0;
 		}
 	}
-	public virtual void OnMouseDown()
+	public virtual IEnumerator OnMouseDown()
 	{
-		// Plays the logo's sound, then loads the Start scene.
+		// Plays the logo's sound, then loads the Start scene a quarter second later, so the load
+		// does not cut the sound off.
 		audio.PlayOneShot(sound);
+		yield return new WaitForSeconds(0.25f);
 		global::UnityEngine.Application.LoadLevel("Start");
 	}
 	public virtual void Main()

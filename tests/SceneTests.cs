@@ -28,6 +28,7 @@ public class SceneTests : Play
 		Assert.Contains(Color.green.ToString(), colours.GetRange(white, 60 - white));
 		scene.Send("Logoscript", "OnMouseDown");
 		Assert.Equal(new[] { "sound" }, scene.scripts[0].audio.played);
+		scene.Wait(0.25);
 		Assert.Equal("Start", Application.levelAsked);
 	}
 
