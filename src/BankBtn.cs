@@ -20,15 +20,15 @@ public class BankBtn : MonoBehaviour
 	}
 	public virtual void OnMouseEnter()
 	{
-		image.texture = (Texture)Image_02;
+		image.texture = Image_02;
 	}
 	public virtual void OnMouseExit()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 	public virtual void Main()
 	{
 		// Start on the idle texture so the button never shows hovered before the pointer enters.
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 }

@@ -20,17 +20,17 @@ public class Bullets : MonoBehaviour
 	}
 	public virtual void OnMouseEnter()
 	{
-		image.texture = (Texture)Image_02;
+		image.texture = Image_02;
 	}
 	public virtual void OnMouseExit()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 	public virtual void Main()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 		// Looked up by object name, so the scene must hold an object named DataTracker carrying a
 		// Datasc.
-		Buy = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
+		Buy = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

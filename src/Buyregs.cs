@@ -20,16 +20,16 @@ public class Buyregs : MonoBehaviour
 	}
 	public virtual void OnMouseEnter()
 	{
-		image.texture = (Texture)Image_02;
+		image.texture = Image_02;
 	}
 	public virtual void OnMouseExit()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 	public virtual void Main()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 		// Needs an object named Main Camera with an r component in this scene.
-		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
+		Buy = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -83,7 +83,7 @@ public class Cop : MonoBehaviour
 		if (timer >= 25 && !firing)
 		{
 			firing = true;
-			image.texture = (Texture)Image_02;
+			image.texture = Image_02;
 			yield return new WaitForSeconds(0.3f);
 			audio.PlayOneShot(shoot);
 			timer = 0;
@@ -92,7 +92,7 @@ public class Cop : MonoBehaviour
 		}
 		if (timer <= 25)
 		{
-			image.texture = (Texture)Image_01;
+			image.texture = Image_01;
 			yield return new WaitForSeconds(0.3f);
 			timer++;
 			cycle++;
@@ -116,7 +116,7 @@ public class Cop : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		Data = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
-		image.texture = (Texture)Image_01;
+		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
+		image.texture = Image_01;
 	}
 }

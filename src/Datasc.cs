@@ -195,6 +195,6 @@ public class Datasc : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		Day = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
+		Day = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -76,6 +76,6 @@ public class Gotaway : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		Data = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
+		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

@@ -19,14 +19,14 @@ public class GunshopBtn : MonoBehaviour
 	}
 	public virtual void OnMouseEnter()
 	{
-		image.texture = (Texture)Image_02;
+		image.texture = Image_02;
 	}
 	public virtual void OnMouseExit()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 	public virtual void Main()
 	{
-		image.texture = (Texture)Image_01;
+		image.texture = Image_01;
 	}
 }

@@ -61,31 +61,31 @@ public class Lifestyle : MonoBehaviour
 		// Image ranges: level 1 or less shows Image_01, up to 7 and above shows Image_07.
 		if (global::Datasc.Bankroll <= 1)
 		{
-			image.texture = (Texture)Image_01;
+			image.texture = Image_01;
 		}
 		if (global::Datasc.Bankroll > 1 && global::Datasc.Bankroll <= 2)
 		{
-			image.texture = (Texture)Image_02;
+			image.texture = Image_02;
 		}
 		if (global::Datasc.Bankroll > 2 && global::Datasc.Bankroll <= 3)
 		{
-			image.texture = (Texture)Image_03;
+			image.texture = Image_03;
 		}
 		if (global::Datasc.Bankroll > 3 && global::Datasc.Bankroll <= 4)
 		{
-			image.texture = (Texture)Image_04;
+			image.texture = Image_04;
 		}
 		if (global::Datasc.Bankroll > 4 && global::Datasc.Bankroll <= 5)
 		{
-			image.texture = (Texture)Image_05;
+			image.texture = Image_05;
 		}
 		if (global::Datasc.Bankroll > 5 && global::Datasc.Bankroll < 7)
 		{
-			image.texture = (Texture)Image_06;
+			image.texture = Image_06;
 		}
 		if (global::Datasc.Bankroll >= 7)
 		{
-			image.texture = (Texture)Image_07;
+			image.texture = Image_07;
 			// Clamps the level so it never goes past 7.
 			global::Datasc.Bankroll = 7;
 		}
@@ -96,8 +96,8 @@ public class Lifestyle : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		image.texture = (Texture)Image_01;
-		Buy = (r)((GameObject)global::UnityEngine.GameObject.Find("Main Camera").gameObject).GetComponent("r");
-		Data = (Datasc)((GameObject)global::UnityEngine.GameObject.Find("DataTracker").gameObject).GetComponent("Datasc");
+		image.texture = Image_01;
+		Buy = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
+		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

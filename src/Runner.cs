@@ -147,8 +147,8 @@ public class runner : MonoBehaviour
 
 	public virtual void Main()
 	{
-		Data = ((Datasc)(GameObject.Find("DataTracker").gameObject.GetComponent<Datasc>()));
-		Day = ((r)(GameObject.Find("Main Camera").gameObject.GetComponent("r")));
+		Data = GameObject.Find("DataTracker").gameObject.GetComponent<Datasc>();
+		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 		image.texture = Image_01;
 	}
 	public runner()

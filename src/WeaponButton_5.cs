@@ -56,7 +56,7 @@ public class WeaponButton_5 : MonoBehaviour
 	public virtual void Main()
 	{
 		image.texture = Image_01;
-		Buy = ((Datasc)(GameObject.Find("DataTracker").gameObject.GetComponent<Datasc>()));
+		Buy = GameObject.Find("DataTracker").gameObject.GetComponent<Datasc>();
 	}
 	public WeaponButton_5()
 	{
