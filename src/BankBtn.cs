@@ -16,7 +16,7 @@ public class BankBtn : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		global::UnityEngine.Application.LoadLevel("Bank");
+		Application.LoadLevel("Bank");
 	}
 	public virtual void OnMouseEnter()
 	{

@@ -31,6 +31,6 @@ public class Bullets : MonoBehaviour
 		image.texture = Image_01;
 		// Looked up by object name, so the scene must hold an object named DataTracker carrying a
 		// Datasc.
-		Buy = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
+		Buy = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

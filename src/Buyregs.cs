@@ -30,6 +30,6 @@ public class Buyregs : MonoBehaviour
 	{
 		image.texture = Image_01;
 		// Needs an object named Main Camera with an r component in this scene.
-		Buy = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
+		Buy = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -22,7 +22,7 @@ public class Continue : MonoBehaviour
 	public virtual IEnumerator OnMouseDown()
 	{
 		yield return new WaitForSeconds(0.1f);
-		global::UnityEngine.Application.LoadLevel("Main");
+		Application.LoadLevel("Main");
 	}
 	public virtual void OnMouseEnter()
 	{

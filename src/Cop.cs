@@ -49,19 +49,19 @@ public class Cop : MonoBehaviour
 		getawaytime++;
 		if (getawaytime >= 2600)
 		{
-			global::UnityEngine.Application.LoadLevel("Gotaway");
+			Application.LoadLevel("Gotaway");
 			// Cash is lost, and saved, when the cop times out.
-			global::Datasc.MyCash = 0;
+			Datasc.MyCash = 0;
 			Data.Savegame();
 		}
 		// Out of bullets with the cop still standing loses all cash after 1.5 s; only the first
 		// coroutine to see it waits, so the round ends once.
-		if (global::Datasc.Bullets == 0 && health >= 1 && !outofammo)
+		if (Datasc.Bullets == 0 && health >= 1 && !outofammo)
 		{
 			outofammo = true;
 			yield return new WaitForSeconds(1.5f);
-			global::Datasc.MyCash = 0;
-			global::UnityEngine.Application.LoadLevel("Gameover");
+			Datasc.MyCash = 0;
+			Application.LoadLevel("Gameover");
 		}
 		// After about 95 counted steps the cop jumps to a random horizontal spot between 0.2 and
 		// 0.7.
@@ -76,7 +76,7 @@ public class Cop : MonoBehaviour
 		}
 		if (health <= 0)
 		{
-			global::UnityEngine.Application.LoadLevel("Gothim");
+			Application.LoadLevel("Gothim");
 		}
 		// After 25 idle steps the cop shows the firing texture and plays the shot; coroutines
 		// started while it fires leave it be, so one shot is fired.
@@ -101,10 +101,10 @@ public class Cop : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		// Each shot costs one bullet; an empty gun only plays the click.
-		if (global::Datasc.Bullets >= 1)
+		if (Datasc.Bullets >= 1)
 		{
 			hit = 1;
-			global::Datasc.Bullets--;
+			Datasc.Bullets--;
 			audio.PlayOneShot(shoot);
 			audio.PlayOneShot(hitsound);
 			health -= 25;
@@ -116,7 +116,7 @@ public class Cop : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
+		Data = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 		image.texture = Image_01;
 	}
 }

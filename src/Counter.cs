@@ -18,7 +18,7 @@ public class Counter : MonoBehaviour
 	{
 		if (Counteramt <= 0)
 		{
-			global::UnityEngine.Application.LoadLevel("Getaway");
+			Application.LoadLevel("Getaway");
 		}
 	}
 	public virtual void Update()

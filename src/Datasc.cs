@@ -57,42 +57,42 @@ public class Datasc : MonoBehaviour
 	/// </summary>
 	public virtual void Loadgame()
 	{
-		global::r.Day = global::UnityEngine.PlayerPrefs.GetInt("DAY");
-		MyCash = global::UnityEngine.PlayerPrefs.GetInt("CASH", 10);
-		MyRegs = global::UnityEngine.PlayerPrefs.GetInt("REGS");
-		MyMids = global::UnityEngine.PlayerPrefs.GetInt("MIDS");
-		MyNugs = global::UnityEngine.PlayerPrefs.GetInt("NUGS");
-		MyHash = global::UnityEngine.PlayerPrefs.GetInt("HASH");
-		MyBrick = global::UnityEngine.PlayerPrefs.GetInt("BRICK");
-		Bankroll = global::UnityEngine.PlayerPrefs.GetInt("BANKROLL", 1);
-		MyGun = global::UnityEngine.PlayerPrefs.GetInt("GUN");
-		Bullets = global::UnityEngine.PlayerPrefs.GetInt("BULLETS", 15);
-		Account = global::UnityEngine.PlayerPrefs.GetInt("ACCOUNT");
+		r.Day = PlayerPrefs.GetInt("DAY");
+		MyCash = PlayerPrefs.GetInt("CASH", 10);
+		MyRegs = PlayerPrefs.GetInt("REGS");
+		MyMids = PlayerPrefs.GetInt("MIDS");
+		MyNugs = PlayerPrefs.GetInt("NUGS");
+		MyHash = PlayerPrefs.GetInt("HASH");
+		MyBrick = PlayerPrefs.GetInt("BRICK");
+		Bankroll = PlayerPrefs.GetInt("BANKROLL", 1);
+		MyGun = PlayerPrefs.GetInt("GUN");
+		Bullets = PlayerPrefs.GetInt("BULLETS", 15);
+		Account = PlayerPrefs.GetInt("ACCOUNT");
 	}
 	/// <summary>
 	/// Each key must match the one read in Loadgame; Save flushes to disk.
 	/// </summary>
 	public virtual void Savegame()
 	{
-		global::UnityEngine.PlayerPrefs.SetInt("DAY", global::r.Day);
-		global::UnityEngine.PlayerPrefs.SetInt("CASH", MyCash);
-		global::UnityEngine.PlayerPrefs.SetInt("REGS", MyRegs);
-		global::UnityEngine.PlayerPrefs.SetInt("MIDS", MyMids);
-		global::UnityEngine.PlayerPrefs.SetInt("NUGS", MyNugs);
-		global::UnityEngine.PlayerPrefs.SetInt("HASH", MyHash);
-		global::UnityEngine.PlayerPrefs.SetInt("BRICK", MyBrick);
-		global::UnityEngine.PlayerPrefs.SetInt("BANKROLL", Bankroll);
-		global::UnityEngine.PlayerPrefs.SetInt("GUN", MyGun);
-		global::UnityEngine.PlayerPrefs.SetInt("BULLETS", Bullets);
-		global::UnityEngine.PlayerPrefs.SetInt("ACCOUNT", Account);
-		global::UnityEngine.PlayerPrefs.Save();
+		PlayerPrefs.SetInt("DAY", r.Day);
+		PlayerPrefs.SetInt("CASH", MyCash);
+		PlayerPrefs.SetInt("REGS", MyRegs);
+		PlayerPrefs.SetInt("MIDS", MyMids);
+		PlayerPrefs.SetInt("NUGS", MyNugs);
+		PlayerPrefs.SetInt("HASH", MyHash);
+		PlayerPrefs.SetInt("BRICK", MyBrick);
+		PlayerPrefs.SetInt("BANKROLL", Bankroll);
+		PlayerPrefs.SetInt("GUN", MyGun);
+		PlayerPrefs.SetInt("BULLETS", Bullets);
+		PlayerPrefs.SetInt("ACCOUNT", Account);
+		PlayerPrefs.Save();
 	}
 	/// <summary>
 	/// Removes every PlayerPrefs key, not only the ones written here.
 	/// </summary>
 	public static void Deletegame()
 	{
-		global::UnityEngine.PlayerPrefs.DeleteAll();
+		PlayerPrefs.DeleteAll();
 	}
 	/// <summary>
 	/// Caps bullets at the current clip size after a gun change.
@@ -165,9 +165,9 @@ public class Datasc : MonoBehaviour
 		if (MyCash <= 0 && MyRegs <= 0 && MyMids <= 0 && MyNugs <= 0 && MyHash <= 0 && Account <= 4)
 		{
 			// Resets the day before saving so the next game starts over.
-			global::r.Day = 0;
-			global::UnityEngine.PlayerPrefs.Save();
-			global::UnityEngine.Application.LoadLevel("Gameover");
+			r.Day = 0;
+			PlayerPrefs.Save();
+			Application.LoadLevel("Gameover");
 		}
 	}
 	public virtual void Start()
@@ -195,6 +195,6 @@ public class Datasc : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		Day = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
+		Day = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -15,8 +15,8 @@ public class DemoAdd : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(3);
-		global::UnityEngine.Application.OpenURL("market://play.google.com/store/apps/details?id=com.example.fullgame");
-		global::UnityEngine.Application.Quit();
+		Application.OpenURL("market://play.google.com/store/apps/details?id=com.example.fullgame");
+		Application.Quit();
 	}
 	public virtual void Main()
 	{

@@ -12,7 +12,7 @@ public class DemoAdd1 : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		global::UnityEngine.Application.OpenURL("market://play.google.com/store/apps/details?id=com.example.fullgame");
+		Application.OpenURL("market://play.google.com/store/apps/details?id=com.example.fullgame");
 	}
 	public virtual void Main()
 	{

@@ -15,7 +15,7 @@ public class Demospam : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(3);
-		global::UnityEngine.Application.LoadLevel("Main");
+		Application.LoadLevel("Main");
 	}
 	public virtual void Main()
 	{

@@ -30,6 +30,6 @@ public class Dp100 : MonoBehaviour
 	{
 		image.texture = Image_01;
 		// Needs an object named Main Camera with an r component in this scene.
-		Bank = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
+		Bank = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
 	}
 }

@@ -21,7 +21,7 @@ public class Exit : MonoBehaviour
 	public virtual IEnumerator OnMouseDown()
 	{
 		yield return new WaitForSeconds(0.25f);
-		global::UnityEngine.Application.Quit();
+		Application.Quit();
 	}
 	public virtual void OnMouseEnter()
 	{

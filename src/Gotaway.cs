@@ -16,66 +16,66 @@ public class Gotaway : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		// With more than 4 in the bank, cash is wiped but play goes on.
-		if (global::Datasc.Account <= 4)
+		if (Datasc.Account <= 4)
 		{
-			if (global::Datasc.MyRegs <= 0)
+			if (Datasc.MyRegs <= 0)
 			{
-				if (global::Datasc.MyMids <= 0)
+				if (Datasc.MyMids <= 0)
 				{
-					if (global::Datasc.MyNugs <= 0)
+					if (Datasc.MyNugs <= 0)
 					{
-						if (global::Datasc.MyHash <= 0)
+						if (Datasc.MyHash <= 0)
 						{
 							// A bank of 4 or less and no goods of any kind ends the game after 3
 							// s; any goods left go back to play.
-							if (global::Datasc.MyBrick <= 0)
+							if (Datasc.MyBrick <= 0)
 							{
 								yield return new WaitForSeconds(3);
-								global::UnityEngine.Application.LoadLevel("Gameover");
+								Application.LoadLevel("Gameover");
 							}
 							else
 							{
 								yield return new WaitForSeconds(3);
-								global::UnityEngine.Application.LoadLevel("Demospam");
+								Application.LoadLevel("Demospam");
 							}
 						}
 						else
 						{
 							yield return new WaitForSeconds(3);
-							global::UnityEngine.Application.LoadLevel("Demospam");
+							Application.LoadLevel("Demospam");
 						}
 					}
 					else
 					{
 						yield return new WaitForSeconds(3);
-						global::UnityEngine.Application.LoadLevel("Demospam");
+						Application.LoadLevel("Demospam");
 					}
 				}
 				else
 				{
 					yield return new WaitForSeconds(3);
-					global::UnityEngine.Application.LoadLevel("Demospam");
+					Application.LoadLevel("Demospam");
 				}
 			}
 			else
 			{
 				yield return new WaitForSeconds(3);
-				global::UnityEngine.Application.LoadLevel("Demospam");
+				Application.LoadLevel("Demospam");
 			}
 		}
 		else
 		{
 			// The key is deleted and then written back as 0, then flushed so the loss sticks.
-			global::UnityEngine.PlayerPrefs.DeleteKey("CASH");
-			global::Datasc.MyCash = 0;
-			global::UnityEngine.PlayerPrefs.SetInt("CASH", global::Datasc.MyCash);
-			global::UnityEngine.PlayerPrefs.Save();
+			PlayerPrefs.DeleteKey("CASH");
+			Datasc.MyCash = 0;
+			PlayerPrefs.SetInt("CASH", Datasc.MyCash);
+			PlayerPrefs.Save();
 			yield return new WaitForSeconds(3);
-			global::UnityEngine.Application.LoadLevel("Demospam");
+			Application.LoadLevel("Demospam");
 		}
 	}
 	public virtual void Main()
 	{
-		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
+		Data = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

@@ -15,7 +15,7 @@ public class GothimTimer : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(3);
-		global::UnityEngine.Application.LoadLevel("Demospam");
+		Application.LoadLevel("Demospam");
 	}
 	public virtual void Main()
 	{

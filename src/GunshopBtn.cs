@@ -15,7 +15,7 @@ public class GunshopBtn : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		global::UnityEngine.Application.LoadLevel("Gunshop");
+		Application.LoadLevel("Gunshop");
 	}
 	public virtual void OnMouseEnter()
 	{

@@ -15,7 +15,7 @@ public class Homebtn : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		global::UnityEngine.Application.LoadLevel("Demospam");
+		Application.LoadLevel("Demospam");
 	}
 	public virtual void OnMouseEnter()
 	{

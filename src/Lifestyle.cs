@@ -26,68 +26,68 @@ public class Lifestyle : MonoBehaviour
 	/// </summary>
 	public virtual void LifeStyle()
 	{
-		if (global::Datasc.MyWorth <= 3000 && global::Datasc.Bankroll <= 1)
+		if (Datasc.MyWorth <= 3000 && Datasc.Bankroll <= 1)
 		{
-			global::Datasc.Bankroll = 1;
+			Datasc.Bankroll = 1;
 		}
 		// Each step checks worth above a floor but cash below a ceiling, and the checks run in
 		// order, so one call can climb several levels. Example: worth 50000, cash 10000, level 1
 		// goes to 2, 3 and then 4 in one frame.
-		if (global::Datasc.MyWorth > 3000 && global::Datasc.MyCash <= 19000 && global::Datasc.Bankroll <= 1)
+		if (Datasc.MyWorth > 3000 && Datasc.MyCash <= 19000 && Datasc.Bankroll <= 1)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
-		if (global::Datasc.MyWorth > 19000 && global::Datasc.MyCash <= 38000 && global::Datasc.Bankroll <= 2)
+		if (Datasc.MyWorth > 19000 && Datasc.MyCash <= 38000 && Datasc.Bankroll <= 2)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
-		if (global::Datasc.MyWorth > 38000 && global::Datasc.MyCash <= 72000 && global::Datasc.Bankroll <= 3)
+		if (Datasc.MyWorth > 38000 && Datasc.MyCash <= 72000 && Datasc.Bankroll <= 3)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
-		if (global::Datasc.MyWorth > 72000 && global::Datasc.MyCash <= 220000 && global::Datasc.Bankroll <= 4)
+		if (Datasc.MyWorth > 72000 && Datasc.MyCash <= 220000 && Datasc.Bankroll <= 4)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
-		if (global::Datasc.MyWorth > 220000 && global::Datasc.MyCash <= 500000 && global::Datasc.Bankroll <= 5)
+		if (Datasc.MyWorth > 220000 && Datasc.MyCash <= 500000 && Datasc.Bankroll <= 5)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
 		// Level 7 needs worth of 500001 or more and level 6 already reached.
-		if (global::Datasc.MyWorth >= 500001 && global::Datasc.Bankroll >= 6)
+		if (Datasc.MyWorth >= 500001 && Datasc.Bankroll >= 6)
 		{
-			global::Datasc.Bankroll++;
+			Datasc.Bankroll++;
 		}
 		// Image ranges: level 1 or less shows Image_01, up to 7 and above shows Image_07.
-		if (global::Datasc.Bankroll <= 1)
+		if (Datasc.Bankroll <= 1)
 		{
 			image.texture = Image_01;
 		}
-		if (global::Datasc.Bankroll > 1 && global::Datasc.Bankroll <= 2)
+		if (Datasc.Bankroll > 1 && Datasc.Bankroll <= 2)
 		{
 			image.texture = Image_02;
 		}
-		if (global::Datasc.Bankroll > 2 && global::Datasc.Bankroll <= 3)
+		if (Datasc.Bankroll > 2 && Datasc.Bankroll <= 3)
 		{
 			image.texture = Image_03;
 		}
-		if (global::Datasc.Bankroll > 3 && global::Datasc.Bankroll <= 4)
+		if (Datasc.Bankroll > 3 && Datasc.Bankroll <= 4)
 		{
 			image.texture = Image_04;
 		}
-		if (global::Datasc.Bankroll > 4 && global::Datasc.Bankroll <= 5)
+		if (Datasc.Bankroll > 4 && Datasc.Bankroll <= 5)
 		{
 			image.texture = Image_05;
 		}
-		if (global::Datasc.Bankroll > 5 && global::Datasc.Bankroll < 7)
+		if (Datasc.Bankroll > 5 && Datasc.Bankroll < 7)
 		{
 			image.texture = Image_06;
 		}
-		if (global::Datasc.Bankroll >= 7)
+		if (Datasc.Bankroll >= 7)
 		{
 			image.texture = Image_07;
 			// Clamps the level so it never goes past 7.
-			global::Datasc.Bankroll = 7;
+			Datasc.Bankroll = 7;
 		}
 	}
 	public virtual void Update()
@@ -97,7 +97,7 @@ public class Lifestyle : MonoBehaviour
 	public virtual void Main()
 	{
 		image.texture = Image_01;
-		Buy = (r)global::UnityEngine.GameObject.Find("Main Camera").gameObject.GetComponent("r");
-		Data = (Datasc)global::UnityEngine.GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
+		Buy = (r)GameObject.Find("Main Camera").gameObject.GetComponent("r");
+		Data = (Datasc)GameObject.Find("DataTracker").gameObject.GetComponent("Datasc");
 	}
 }

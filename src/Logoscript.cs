@@ -40,7 +40,7 @@ public class Logoscript : MonoBehaviour
 		// does not cut the sound off.
 		audio.PlayOneShot(sound);
 		yield return new WaitForSeconds(0.25f);
-		global::UnityEngine.Application.LoadLevel("Start");
+		Application.LoadLevel("Start");
 	}
 	public virtual void Main()
 	{
