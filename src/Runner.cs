@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class runner : MonoBehaviour
 {
@@ -69,7 +68,7 @@ public class runner : MonoBehaviour
 	{
 		Hisspeed();
 		hit = 0;
-		guiHealth.text = RuntimeServices.op_Addition(health, "%");
+		guiHealth.text = $"{health}%";
 		// A new coroutine starts every frame, so getawaytime and cycle count coroutine starts, not
 		// seconds.
 		StartCoroutine(imagechange());
