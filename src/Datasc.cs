@@ -184,7 +184,7 @@ public class Datasc : MonoBehaviour
 		// Net worth counts bank and cash only; Stash adds the goods counts to the bank.
 		MyWorth = Account + MyCash;
 		Stash = Account + MyRegs + MyMids + MyNugs + MyHash + MyBrick;
-		guiBullets.text = $"{string.Empty}{Bullets}";
+		guiBullets.text = $"{Bullets}";
 		guiBank.text = $"${Account}";
 		guiCash.text = $"${MyCash}";
 		guiRegs.text = $"{MyRegs} g";

@@ -7,9 +7,6 @@ using UnityEngine;
 [System.Serializable]
 public class r : MonoBehaviour {
 
-	static r() {
-	}
-	
 	public UnityEngine.GUIText guiRegspr;
 	public UnityEngine.GUIText guiMidspr;
 	public UnityEngine.GUIText guiNugspr;
@@ -283,12 +280,11 @@ public class r : MonoBehaviour {
 	/// day-change roll.
 	/// </summary>
 	public virtual void daycheck() {
-		bool x = true;
 		if (Day <= 0) {
 			UpdatePrices();
 			Day += 1;
 		}
-		if (Udate == x) {
+		if (Udate) {
 			UpdatePrices();
 			Robbedrand();
 			Udate = false;
